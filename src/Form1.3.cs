@@ -10,7 +10,7 @@ namespace Edu
         /// <summary>
         /// Rebuilds everything from the traces g[0..index-1]. Arm lengths per trace go to
         /// dataGridView2, means, standard errors and classes per name to dataGridView1, and
-        /// karyotype indices to dataGridView3; then the idiogram is drawn into bitmap2. A name's
+        /// karyotype indices to dataGridView3; then the idiogram is drawn into eb. A name's
         /// last character is treated as its group letter.
         /// </summary>
         private void button10_Click(object sender, EventArgs e)
@@ -544,12 +544,12 @@ namespace Edu
 
                 // 150 pixels per chromosome in the widest letter group, one row per letter, plus a
                 // 30-pixel margin.
-                bitmap2 = new Bitmap(k1 * 150 + 1, k4.Length * x_val + 30);
+                eb = new Bitmap(k1 * 150 + 1, k4.Length * x_val + 30);
 
 
-                pictureBox3.Image = bitmap2;
+                pictureBox3.Image = eb;
 
-                if (bitmap2.Width > 400)
+                if (eb.Width > 400)
                     hScrollBar2.Visible = true;
                 else
                     hScrollBar2.Visible = false;
@@ -558,7 +558,7 @@ namespace Edu
 
                 dataGridView3.RowCount = 2;
 
-                hScrollBar2.Maximum = bitmap2.Width;
+                hScrollBar2.Maximum = eb.Width;
 
                 // d1 mirrors dataGridView2 with one row per trace: column 1 longer arm, 2 shorter
                 // arm, 3 total. Column 0 stays 0.
@@ -1444,7 +1444,7 @@ namespace Edu
                         // bitmap's background.
                         if (edu_g[1, n_b] == 9)
                         {
-                            c_mast = bitmap2.GetPixel(0, 0);
+                            c_mast = eb.GetPixel(0, 0);
                             mostatil(move1, move3, edu_g[0, n_b] / nesbat, trackbar11, c_mast);
 
                         }
@@ -1548,7 +1548,7 @@ namespace Edu
                                 // Pixels with green at 150 or above count as background and are
                                 // skipped. The label's bottom sits on move4.
                                 if (scolor.G < 150)
-                                    bitmap2.SetPixel(move1 + il - 2, move4 + ll -alfab.Height, scolor);
+                                    eb.SetPixel(move1 + il - 2, move4 + ll -alfab.Height, scolor);
                             }
                         }
 
@@ -1561,7 +1561,7 @@ namespace Edu
                                 Color scolor = alfab.GetPixel(il, ll);
 
                                 if (scolor.G < 150)
-                                    bitmap2.SetPixel(move1 + il + 18, move4 + ll - alfab.Height, scolor);
+                                    eb.SetPixel(move1 + il + 18, move4 + ll - alfab.Height, scolor);
                             }
                         }
 
@@ -1576,7 +1576,7 @@ namespace Edu
                         move1 = -60;
                     }
 
-                    pictureBox3.Image = bitmap2;
+                    pictureBox3.Image = eb;
 
                 }
             }
@@ -1591,7 +1591,7 @@ namespace Edu
             if (textBox1.Text != "")
             {
                 int len2 = Convert.ToInt32(nesbate_calib * 5f / nesbat);
-                rasm_calib(len2, bitmap2.Width, bitmap2.Height);
+                rasm_calib(len2, eb.Width, eb.Height);
             }
             else
                 MessageBox.Show("please calibratre.");

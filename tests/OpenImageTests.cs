@@ -1,0 +1,36 @@
+using System.Windows.Forms;
+using Xunit;
+
+namespace Edu.Tests
+{
+    public class OpenImageTests
+    {
+        [Fact]
+        public void OpenImageAddsATabShowingTheChosenFile()
+        {
+            using (FormDriver d = new FormDriver())
+            {
+                PictureBox box = d.Open(FormDriver.MakePng(300, 200));
+
+                TabControl tabs = d.Get<TabControl>("tabControl1");
+                Assert.Single(tabs.TabPages);
+                Assert.Same(box, tabs.TabPages[0].Controls[0]);
+                Assert.Equal(300, box.Image.Width);
+                Assert.Equal(200, box.Image.Height);
+            }
+        }
+
+        [Fact]
+        public void CancelledOpenAddsNoPage()
+        {
+            using (FormDriver d = new FormDriver())
+            {
+                FormDriver.Answer("Cancel");
+                d.Call("button1_Click");
+
+                Assert.Empty(d.Get<TabControl>("tabControl1").TabPages);
+                Assert.Equal(0, d.Get<int>("page"));
+            }
+        }
+    }
+}
