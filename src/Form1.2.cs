@@ -18,9 +18,9 @@ namespace Edu
             // Convert.ToChar requires comboBox1 text of exactly one character.
             char word_c = Convert.ToChar(comboBox1.Text);
             points1[1, 196, index] = Convert.ToInt32(word_c);
-            // Each glyph is read from "alphabet\<text>.png", so textBox2 and comboBox1 text must
+            // Each glyph is read from "alphabet/<text>.png", so textBox2 and comboBox1 text must
             // name an existing image there.
-            Bitmap A = new Bitmap("alphabet\\" + textBox2.Text + ".png");
+            Bitmap A = new Bitmap("alphabet/" + textBox2.Text + ".png");
             for (int i = 0; i < A.Width; i++)
                 for (int j = 0; j < A.Height; j++)
                 {
@@ -31,7 +31,7 @@ namespace Edu
                         b1[activetab].SetPixel(position_a_x + i, position_a_y + j, color1);
                 }
             int boundF = A.Width;
-            A = new Bitmap("alphabet\\" + comboBox1.Text + ".png");
+            A = new Bitmap("alphabet/" + comboBox1.Text + ".png");
             for (int i = 0; i < A.Width; i++)
                 for (int j = 0; j < A.Height; j++)
                 {

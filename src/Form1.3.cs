@@ -1537,7 +1537,7 @@ namespace Edu
                         // chromosome with at least one recorded marker, once per marker. The name
                         // without its last character and the last character are loaded as separate
                         // images from the "alphabet" folder under the working directory.
-                        Bitmap alfab = new Bitmap("alphabet" + "\\" + array_num[iio].Substring(0, array_num[iio].Length - 1) + ".png");
+                        Bitmap alfab = new Bitmap("alphabet/" + array_num[iio].Substring(0, array_num[iio].Length - 1) + ".png");
 
                         for (int il = 0; il < alfab.Width; il++)
                         {
@@ -1552,7 +1552,7 @@ namespace Edu
                             }
                         }
 
-                        alfab = new Bitmap("alphabet" + "\\" + array_num[iio].Substring(array_num[iio].Length - 1, 1) + ".png");
+                        alfab = new Bitmap("alphabet/" + array_num[iio].Substring(array_num[iio].Length - 1, 1) + ".png");
 
                         for (int il = 0; il < alfab.Width; il++)
                         {

@@ -234,7 +234,7 @@ namespace Edu
 
                     // Glyph pixels with green at 150 or more count as background and are not
                     // copied. The second glyph is drawn just right of the first.
-                    Bitmap btm = new Bitmap(@"alphabet\" + points1[0, 196, z] + ".png");
+                    Bitmap btm = new Bitmap("alphabet/" + points1[0, 196, z] + ".png");
                     for (int w = 0; w < btm.Width; w++)
                     {
                         for (int q = 0; q < btm.Height; q++)
@@ -247,7 +247,7 @@ namespace Edu
                     Width = btm.Width;
                     // The stored value minus 65 indexes _alpha, so a value below 65 throws
                     // IndexOutOfRangeException.
-                    btm = new Bitmap(@"alphabet\" + _alpha[points1[1, 196, z] - 65] + ".png");
+                    btm = new Bitmap("alphabet/" + _alpha[points1[1, 196, z] - 65] + ".png");
                     for (int w = 0; w < btm.Width; w++)
                     {
                         for (int q = 0; q < btm.Height; q++)
@@ -294,7 +294,7 @@ namespace Edu
 
 
 
-            for (int i = 1; i < page; i++)
+            for (int i = 1; i <= page; i++)
             {
                 // Same mapping of page 3 to slot 9 as above.
                 if (i == 1)
@@ -351,7 +351,7 @@ namespace Edu
                     b1[activetab].SetPixel(points1[0, pointer1 - 1, index] + q, points1[1, pointer1 - 1, index] + h, Color.Fuchsia);
                 }
             }
-            pictureBox1.Image = b1[activetab];
+            pic_refresh();
             // Storing type 1 lets refresh draw this point Fuchsia again on every replay.
             points1[2, pointer1 - 1, index] = 1;
             button5.BackColor = l;
@@ -496,6 +496,48 @@ namespace Edu
                 pictureBox8.Image = b1[8];
         }
         /// <summary>
+        /// Multiplies the active page's zoom by factor and sizes its picture box to match.
+        /// </summary>
+        public void pic_zoom(double factor)
+        {
+            if (activetab == 1)
+                zoom_box(pictureBox1, factor);
+            else if (activetab == 2)
+                zoom_box(pictureBox2, factor);
+            else if (activetab == 9)
+                zoom_box(pictureBox9, factor);
+            else if (activetab == 4)
+                zoom_box(pictureBox4, factor);
+            else if (activetab == 5)
+                zoom_box(pictureBox5, factor);
+            else if (activetab == 6)
+                zoom_box(pictureBox6, factor);
+            else if (activetab == 7)
+                zoom_box(pictureBox7, factor);
+            else if (activetab == 8)
+                zoom_box(pictureBox8, factor);
+        }
+        private void zoom_box(PictureBox box, double factor)
+        {
+            m_zoom[activetab] = m_zoom[activetab] * factor;
+            zooom = m_zoom[activetab];
+            box.Size = new Size(System.Convert.ToInt32(b1[activetab].Width * zooom), System.Convert.ToInt32(b1[activetab].Height * zooom));
+            hScrollBar1.Maximum = box.Width - 900;
+            vScrollBar1.Maximum = box.Height - 600;
+        }
+        private void zoomInToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            pic_zoom(2);
+        }
+        private void zoomOutToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            pic_zoom(0.5);
+        }
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+        /// <summary>
         /// Returns 1 when x is below the bitmap width and y below its height, otherwise 0.
         /// </summary>
         public int test_location(int activ_tabb, int x, int y)
@@ -504,7 +546,7 @@ namespace Edu
         }
         public void mouse_click(int x, int y)
         {
-            if (test_location(activetab, x, y) == 1)
+            if (test_location(activetab, System.Convert.ToInt32(x / zooom), System.Convert.ToInt32(y / zooom)) == 1)
             {
                 // Clears the types of the next five slots, up to slot 199. This stops types and
                 // flags left by an undone point or a closed trace from being replayed with the new

@@ -133,6 +133,8 @@ namespace Edu
         public Form1()
         {
             InitializeComponent();
+            for (int i = 0; i < m_zoom.Length; i++)
+                m_zoom[i] = 1;
         }
 
         private Color l;
@@ -367,6 +369,7 @@ namespace Edu
             // 
             this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
             this.exitToolStripMenuItem.Text = "Exit";
+            this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
             // 
             // editeToolStripMenuItem
             // 
@@ -428,11 +431,13 @@ namespace Edu
             // 
             this.zoomInToolStripMenuItem.Name = "zoomInToolStripMenuItem";
             this.zoomInToolStripMenuItem.Text = "Zoom In";
+            this.zoomInToolStripMenuItem.Click += new System.EventHandler(this.zoomInToolStripMenuItem_Click);
             // 
             // zoomOutToolStripMenuItem
             // 
             this.zoomOutToolStripMenuItem.Name = "zoomOutToolStripMenuItem";
             this.zoomOutToolStripMenuItem.Text = "Zoom Out";
+            this.zoomOutToolStripMenuItem.Click += new System.EventHandler(this.zoomOutToolStripMenuItem_Click);
             // 
             // contextMenuStrip1
             // 

@@ -52,6 +52,71 @@ namespace Edu.Tests
             }
         }
 
+        /// <summary>Raises a control's event through its protected On... method, as Windows Forms does.</summary>
+        public static void Raise(Control control, string onEvent, EventArgs e)
+        {
+            control.GetType().GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null)
+                .Invoke(control, new object[] { e });
+        }
+
+        public void Press(string button)
+        {
+            Get<Button>(button).PerformClick();
+        }
+
+        public void Menu(string item)
+        {
+            Get<ToolStripMenuItem>(item).PerformClick();
+        }
+
+        /// <summary>The mouse enters a page's picture box.</summary>
+        public void Enter(string box)
+        {
+            Raise(Get<PictureBox>(box), "OnMouseEnter", EventArgs.Empty);
+        }
+
+        /// <summary>The mouse moves to (x, y) on the box and clicks there.</summary>
+        public void Click(string box, int x, int y, MouseButtons button = MouseButtons.Left)
+        {
+            Raise(Get<PictureBox>(box), "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, x, y, 0));
+            Raise(Get<PictureBox>(box), "OnMouseClick", new MouseEventArgs(button, 1, x, y, 0));
+        }
+
+        /// <summary>Ends the open trace with F and labels it through panel1.</summary>
+        public void Label(string number, string letter)
+        {
+            Menu("fToolStripMenuItem");
+            Get<TextBox>("textBox2").Text = number;
+            Get<ComboBox>("comboBox1").Text = letter;
+            Press("button8");
+        }
+
+        public int Point(int row, int slot, int trace)
+        {
+            return Get<int[,,]>("points1")[row, slot, trace];
+        }
+
+        public Bitmap Page(int slot)
+        {
+            return Get<Bitmap[]>("b1")[slot];
+        }
+
+        /// <summary>Counts the glyph-dark pixels (green below 150) in a rectangle of the bitmap.</summary>
+        public static int Dark(Bitmap bitmap, int x, int y, int width, int height)
+        {
+            int n = 0;
+            for (int i = x; i < x + width; i++)
+                for (int j = y; j < y + height; j++)
+                    if (bitmap.GetPixel(i, j).G < 150)
+                        n++;
+            return n;
+        }
+
+        public static bool Is(Color expected, Color actual)
+        {
+            return expected.ToArgb() == actual.ToArgb();
+        }
+
         /// <summary>Answers the next modal dialog: types path (when given) and presses button.</summary>
         public static void Answer(string button, string path = null)
         {
@@ -85,10 +150,18 @@ namespace Edu.Tests
             return null;
         }
 
-        /// <summary>Writes a white PNG of the given size into the temp folder.</summary>
+        /// <summary>A path in a new folder of its own: the Mono file dialog slows down on a crowded one.</summary>
+        public static string NewPath(string name)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "edu-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return Path.Combine(folder, name);
+        }
+
+        /// <summary>Writes a white PNG of the given size.</summary>
         public static string MakePng(int width, int height)
         {
-            string path = Path.Combine(Path.GetTempPath(), "edu-" + Guid.NewGuid().ToString("N") + ".png");
+            string path = NewPath("page.png");
             using (Bitmap bmp = new Bitmap(width, height))
             {
                 using (Graphics gr = Graphics.FromImage(bmp))
@@ -102,7 +175,7 @@ namespace Edu.Tests
         public PictureBox Open(string path, string box = "pictureBox1")
         {
             Answer("Open", path);
-            Call("button1_Click");
+            Press("button1");
             return Get<PictureBox>(box);
         }
     }

@@ -26,7 +26,7 @@ namespace Edu.Tests
             using (FormDriver d = new FormDriver())
             {
                 FormDriver.Answer("Cancel");
-                d.Call("button1_Click");
+                d.Press("button1");
 
                 Assert.Empty(d.Get<TabControl>("tabControl1").TabPages);
                 Assert.Equal(0, d.Get<int>("page"));
