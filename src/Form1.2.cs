@@ -180,6 +180,26 @@ namespace Edu
                         eb.SetPixel(x + i, y + j, color1);
                 }
         }
+        /// <summary>
+        /// Takes the real length of the calibration line: pixels per unit, by which Analyze
+        /// divides every length.
+        /// </summary>
+        private void button17_Click(object sender, EventArgs e)
+        {
+            nesbate_calib = Convert.ToSingle(textBox1.Text) / Convert.ToSingle(textBox4.Text);
+            panel3.Visible = false;
+        }
+
+        private void hScrollBar2_Scroll(object sender, ScrollEventArgs e)
+        {
+            pictureBox3.Left = -hScrollBar2.Value;
+        }
+
+        private void vScrollBar2_Scroll(object sender, ScrollEventArgs e)
+        {
+            pictureBox3.Top = -vScrollBar2.Value;
+        }
+
         private void button9_Click(object sender, EventArgs e)
         {
             listBox1.Items.Clear();

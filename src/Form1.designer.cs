@@ -729,6 +729,7 @@ namespace Edu
             this.button17.TabIndex = 1;
             this.button17.Text = "OK";
             this.button17.UseVisualStyleBackColor = true;
+            this.button17.Click += new System.EventHandler(this.button17_Click);
             // 
             // panel2
             // 
@@ -754,6 +755,7 @@ namespace Edu
             this.hScrollBar2.Size = new System.Drawing.Size(400, 17);
             this.hScrollBar2.TabIndex = 16;
             this.hScrollBar2.Visible = false;
+            this.hScrollBar2.Scroll += new System.Windows.Forms.ScrollEventHandler(this.hScrollBar2_Scroll);
             // 
             // vScrollBar2
             // 
@@ -761,6 +763,7 @@ namespace Edu
             this.vScrollBar2.Name = "vScrollBar2";
             this.vScrollBar2.Size = new System.Drawing.Size(17, 626);
             this.vScrollBar2.TabIndex = 17;
+            this.vScrollBar2.Scroll += new System.Windows.Forms.ScrollEventHandler(this.vScrollBar2_Scroll);
             // 
             // dataGridView2
             // 

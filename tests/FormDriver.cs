@@ -34,24 +34,6 @@ namespace Edu.Tests
             return (T)typeof(Form1).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
         }
 
-        public void Set(string field, object value)
-        {
-            typeof(Form1).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Form, value);
-        }
-
-        public void Call(string handler, EventArgs e = null)
-        {
-            MethodInfo m = typeof(Form1).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance);
-            try
-            {
-                m.Invoke(Form, new object[] { null, e ?? EventArgs.Empty });
-            }
-            catch (TargetInvocationException ex)
-            {
-                throw ex.InnerException;
-            }
-        }
-
         /// <summary>Raises a control's event through its protected On... method, as Windows Forms does.</summary>
         public static void Raise(Control control, string onEvent, EventArgs e)
         {
@@ -101,13 +83,13 @@ namespace Edu.Tests
             return Get<Bitmap[]>("b1")[slot];
         }
 
-        /// <summary>Counts the glyph-dark pixels (green below 150) in a rectangle of the bitmap.</summary>
+        /// <summary>Counts the opaque glyph-dark pixels (green below 150) in a rectangle of the bitmap.</summary>
         public static int Dark(Bitmap bitmap, int x, int y, int width, int height)
         {
             int n = 0;
             for (int i = x; i < x + width; i++)
                 for (int j = y; j < y + height; j++)
-                    if (bitmap.GetPixel(i, j).G < 150)
+                    if (bitmap.GetPixel(i, j).A == 255 && bitmap.GetPixel(i, j).G < 150)
                         n++;
             return n;
         }
@@ -118,7 +100,7 @@ namespace Edu.Tests
         }
 
         /// <summary>Answers the next modal dialog: types path (when given) and presses button.</summary>
-        public static void Answer(string button, string path = null)
+        public static Timer Answer(string button, string path = null)
         {
             Timer timer = new Timer { Interval = 300 };
             timer.Tick += (s, e) =>
@@ -134,6 +116,7 @@ namespace Edu.Tests
                 }
             };
             timer.Start();
+            return timer;
         }
 
         static T Find<T>(Control parent, Func<T, bool> match) where T : Control

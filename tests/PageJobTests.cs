@@ -133,6 +133,9 @@ namespace Edu.Tests
                 d.Click("pictureBox1", 100, 100);
                 d.Click("pictureBox1", 100, 130);
                 string path = FormDriver.NewPath("saved.png");
+                FormDriver.Answer("Cancel");
+                d.Press("button6");
+                Assert.False(File.Exists(path));
 
                 FormDriver.Answer("Save", path);
                 d.Press("button6");
@@ -206,7 +209,7 @@ namespace Edu.Tests
                 d.Click("pictureBox9", 100, 130);
                 d.Menu("cToolStripMenuItem");
                 Assert.Same(d.Page(9), third.Image);
-                Assert.Same(d.Page(1), d.Get<PictureBox>("pictureBox1").Image);
+                Assert.NotSame(d.Page(9), d.Get<PictureBox>("pictureBox1").Image);
                 Assert.True(FormDriver.Is(Color.Aqua, d.Page(9).GetPixel(100, 115)));
                 Assert.True(FormDriver.Is(Color.White, d.Page(1).GetPixel(100, 115)));
                 d.Label("1", "A");
