@@ -37,9 +37,7 @@ namespace Edu.Tests
         /// </summary>
         static FormDriver Karyotype()
         {
-            FormDriver d = new FormDriver();
-            d.Open(FormDriver.MakePng(800, 600));
-            d.Enter("pictureBox1");
+            FormDriver d = FormDriver.OpenPage(800, 600);
             Chromosome(d, 50, "1", "A", "40", "130C", "190");
             Chromosome(d, 100, "1", "A", "40", "130C", "192");
             Chromosome(d, 200, "2", "A", "50", "80H", "110H", "150C", "200");
@@ -66,10 +64,8 @@ namespace Edu.Tests
         [Fact]
         public void CalibrateSetsPixelsPerUnit()
         {
-            using (FormDriver d = new FormDriver())
+            using (FormDriver d = FormDriver.OpenPage(800, 600))
             {
-                d.Open(FormDriver.MakePng(800, 600));
-                d.Enter("pictureBox1");
                 d.Press("button2");
                 d.Click("pictureBox1", 500, 100);
                 d.Click("pictureBox1", 500, 200);
@@ -157,10 +153,8 @@ namespace Edu.Tests
         [Fact]
         public void ClassesFollowTheArmRatio()
         {
-            using (FormDriver d = new FormDriver())
+            using (FormDriver d = FormDriver.OpenPage(800, 600))
             {
-                d.Open(FormDriver.MakePng(800, 600));
-                d.Enter("pictureBox1");
                 Chromosome(d, 50, "1", "A", "50", "100C", "150");
                 Chromosome(d, 150, "2", "A", "50", "130C", "150");
                 Chromosome(d, 250, "1", "B", "20", "180C", "200");

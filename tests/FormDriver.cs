@@ -154,6 +154,15 @@ namespace Edu.Tests
             return path;
         }
 
+        /// <summary>A shown form with one white page open and the mouse on it.</summary>
+        public static FormDriver OpenPage(int width = 400, int height = 300)
+        {
+            FormDriver d = new FormDriver();
+            d.Open(MakePng(width, height));
+            d.Enter("pictureBox1");
+            return d;
+        }
+
         /// <summary>Opens an image through Open Image and returns its picture box.</summary>
         public PictureBox Open(string path, string box = "pictureBox1")
         {

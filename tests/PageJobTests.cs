@@ -8,18 +8,10 @@ namespace Edu.Tests
 {
     public class PageJobTests
     {
-        static FormDriver OpenPage(int width = 400, int height = 300)
-        {
-            FormDriver d = new FormDriver();
-            d.Open(FormDriver.MakePng(width, height));
-            d.Enter("pictureBox1");
-            return d;
-        }
-
         [Fact]
         public void TraceStoresPointsAndDrawsSegments()
         {
-            using (FormDriver d = OpenPage())
+            using (FormDriver d = FormDriver.OpenPage())
             {
                 d.Click("pictureBox1", 100, 100);
                 d.Click("pictureBox1", 100, 130);
@@ -39,7 +31,7 @@ namespace Edu.Tests
         [Fact]
         public void MarksAreStoredDrawnAndListed()
         {
-            using (FormDriver d = OpenPage())
+            using (FormDriver d = FormDriver.OpenPage())
             {
                 d.Click("pictureBox1", 50, 50);
                 d.Click("pictureBox1", 50, 80, MouseButtons.Right);
@@ -65,7 +57,7 @@ namespace Edu.Tests
         [Fact]
         public void EndAndLabelStoresTheTraceAndStartsTheNext()
         {
-            using (FormDriver d = OpenPage())
+            using (FormDriver d = FormDriver.OpenPage())
             {
                 d.Click("pictureBox1", 60, 60);
                 d.Click("pictureBox1", 60, 120);
@@ -96,7 +88,7 @@ namespace Edu.Tests
         [Fact]
         public void UndoRebuildsThePageLessTheLastPoint()
         {
-            using (FormDriver d = OpenPage())
+            using (FormDriver d = FormDriver.OpenPage())
             {
                 d.Click("pictureBox1", 60, 60);
                 d.Click("pictureBox1", 60, 120);
@@ -128,7 +120,7 @@ namespace Edu.Tests
         [Fact]
         public void SaveWritesTheTracedPageAsPng()
         {
-            using (FormDriver d = OpenPage())
+            using (FormDriver d = FormDriver.OpenPage())
             {
                 d.Click("pictureBox1", 100, 100);
                 d.Click("pictureBox1", 100, 130);
@@ -174,7 +166,7 @@ namespace Edu.Tests
         [Fact]
         public void ZoomScalesTheBoxAndClicksKeepBitmapUnits()
         {
-            using (FormDriver d = OpenPage())
+            using (FormDriver d = FormDriver.OpenPage())
             {
                 PictureBox box = d.Get<PictureBox>("pictureBox1");
                 d.Click("pictureBox1", 300, 200);
