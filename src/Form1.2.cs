@@ -31,6 +31,7 @@ namespace Edu
                         b1[activetab].SetPixel(position_a_x + i, position_a_y + j, color1);
                 }
             int boundF = A.Width;
+            A.Dispose();
             A = new Bitmap("alphabet/" + comboBox1.Text + ".png");
             for (int i = 0; i < A.Width; i++)
                 for (int j = 0; j < A.Height; j++)
@@ -39,6 +40,7 @@ namespace Edu
                     if (color1.G < 150)
                         b1[activetab].SetPixel(position_a_x +boundF+ i, position_a_y + j, color1);
                 }
+            A.Dispose();
             pic_refresh();
             panel1.Visible = false;
             g[index].name = textBox2.Text + comboBox1.Text;

@@ -277,9 +277,8 @@ namespace Edu
                             int pd = 0;
 
 
-                            // Assumes every trace has a point coded 1 before its terminator; this
-                            // loop has no other stop.
-                            for (; homo1[2, pd, ix1] != 1; pd++)
+                            // A trace with no point coded 1 is measured whole, as the first arm.
+                            for (; pd < (n - 1) && homo1[2, pd, ix1] != 1; pd++)
                             {
                                 // Each segment length is rounded to an int before summing, so a
                                 // sum can differ from the exact polyline length by up to half a
@@ -344,7 +343,7 @@ namespace Edu
                         int pe = 0;
 
 
-                        for (; homo1[2, pe, ix1] != 1; pe++)
+                        for (; pe < (n - 1) && homo1[2, pe, ix1] != 1; pe++)
                         {
                             d2 = Convert.ToInt32(linlen(homo1[0, pe, ix1], homo1[1, pe, ix1], homo1[0, pe + 1, ix1], homo1[1, pe + 1, ix1]));
                             dSum11 = dSum11 + d2;
@@ -544,6 +543,7 @@ namespace Edu
 
                 // 150 pixels per chromosome in the widest letter group, one row per letter, plus a
                 // 30-pixel margin.
+                eb?.Dispose();
                 eb = new Bitmap(k1 * 150 + 1, k4.Length * x_val + 30);
 
 
@@ -554,7 +554,7 @@ namespace Edu
                 else
                     hScrollBar2.Visible = false;
 
-                vScrollBar2.Maximum = index * x_val + 1;
+                vScrollBar2.Maximum = eb.Height;
 
                 dataGridView3.RowCount = 2;
 
@@ -727,8 +727,12 @@ namespace Edu
 
                     dataGridView1[11, el3].Value = S_P_TF;
                     dataGridView1[13, el3].Value = A_2;
-                    dataGridView1[12, el3].Value = S_P_TF22;
-                    dataGridView1[14, el3].Value = A_222;
+                    // A single trace keeps the N_A written above.
+                    if (ffff > 1)
+                    {
+                        dataGridView1[12, el3].Value = S_P_TF22;
+                        dataGridView1[14, el3].Value = A_222;
+                    }
                 }
 
                 for (int el3 = 0; el3 <= i; el3++)
@@ -1029,7 +1033,7 @@ namespace Edu
                             int pd = 0;
 
 
-                            for (; homo1[2, pd, ix1] != 1; pd++)
+                            for (; pd < (n - 1) && homo1[2, pd, ix1] != 1; pd++)
                             {
                                 dl = Convert.ToInt32(linlen(homo1[0, pd, ix1], homo1[1, pd, ix1], homo1[0, pd + 1, ix1], homo1[1, pd + 1, ix1]));
                                 dSum1 = dSum1 + dl;
@@ -1266,7 +1270,7 @@ namespace Edu
                                 // Convert.ToInt16 rounds 1.67 and 3.33.
                                 double x_c4 = ((tt[0, j11 + temph]) + (tt[0, j11 + temph + 1]) + (tt[0, j11 + temph + 2]));
 
-                                int e11 = t_a[0, j11 + temph + temps, jj1];
+                                int e11 = t_a[0, j11 + temps, jj1];
 
                                 double e12 = (x_c4 + e11) / 2;
 
@@ -1361,7 +1365,7 @@ namespace Edu
                     n_b = 0;
                     // sum1 adds the lengths before the first code -1 entry, and n3_b adds those
                     // from that entry to the end. n4_b is the entry count copied above.
-                    while (n_b < 200 && edu_g[1, n_b] != -1)
+                    while (n_b < jj12 && edu_g[1, n_b] != -1)
                     {
                         max1 = edu_g[0, n_b];
                         sum1 = sum1 + max1;
@@ -1551,6 +1555,7 @@ namespace Edu
                                     eb.SetPixel(move1 + il - 2, move4 + ll -alfab.Height, scolor);
                             }
                         }
+                        alfab.Dispose();
 
                         alfab = new Bitmap("alphabet/" + array_num[iio].Substring(array_num[iio].Length - 1, 1) + ".png");
 
@@ -1564,6 +1569,7 @@ namespace Edu
                                     eb.SetPixel(move1 + il + 18, move4 + ll - alfab.Height, scolor);
                             }
                         }
+                        alfab.Dispose();
 
                     }
 

@@ -245,6 +245,7 @@ namespace Edu
                         }
                     }
                     Width = btm.Width;
+                    btm.Dispose();
                     // The stored value minus 65 indexes _alpha, so a value below 65 throws
                     // IndexOutOfRangeException.
                     btm = new Bitmap("alphabet/" + _alpha[points1[1, 196, z] - 65] + ".png");
@@ -257,6 +258,7 @@ namespace Edu
                                 b1[e].SetPixel(position_a_x + Width + w, position_a_y + q, rrr);
                         }
                     }
+                    btm.Dispose();
                 }
 
                 // After the loop, i equals p. A type-1 point there is repainted Fuchsia, over the
@@ -725,8 +727,8 @@ namespace Edu
         private void button6_Click(object sender, EventArgs e)
         {
             saveFileDialog1.Filter = "Other Files | *.* | image(png) | *.png";
-            saveFileDialog1.ShowDialog();
-            if (saveFileDialog1.FileName != "")
+            DialogResult answer = saveFileDialog1.ShowDialog();
+            if (answer == DialogResult.OK && saveFileDialog1.FileName != "")
                 b1[activetab].Save(saveFileDialog1.FileName);
         }
 

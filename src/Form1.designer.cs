@@ -1091,22 +1091,31 @@ namespace Edu
             l = lb;
 
             openFileDialog1.Filter = "All Files | *.*";
-            openFileDialog1.ShowDialog();
+            DialogResult answer = openFileDialog1.ShowDialog();
             string filename = openFileDialog1.FileName;
 
-            if (openFileDialog1.FileName != "openFileDialog1")
+            if (answer == DialogResult.OK && openFileDialog1.FileName != "openFileDialog1")
             {
+                // The filter lets any file through; one that is no image adds no page.
+                try
+                {
+                    new Bitmap(filename).Dispose();
+                }
+                catch (ArgumentException)
+                {
+                    MessageBox.Show(filename + " is not an image.");
+                    return;
+                }
                 page = page + 1;
                 if (page == 1)
                 {
                     b[1] = new Bitmap(filename);
                     this.pictureBox1 = new PictureBox();
 
-                    if (b[1].Width > 900 && b[1].Height > 600)
-                    {
+                    if (b[1].Width > 900)
                         hScrollBar1.Maximum = b[1].Width - 900;
+                    if (b[1].Height > 600)
                         vScrollBar1.Maximum = b[1].Height - 600;
-                    }
 
                     this.tabPage1 = new TabPage();
                     this.tabControl1.Controls.Add(this.tabPage1);

@@ -170,6 +170,45 @@ namespace Edu.Tests
         }
 
         [Fact]
+        public void ATraceWithoutCentromereIsMeasuredAsOneArm()
+        {
+            using (FormDriver d = FormDriver.OpenPage(800, 600))
+            {
+                // 1A has an N point and no C; 2A has no mark at all.
+                Chromosome(d, 50, "1", "A", "40", "100N", "160");
+                Chromosome(d, 150, "2", "A", "40", "140");
+                Calibrate(d);
+                d.Press("button10");
+
+                Assert.Equal(new[] { 12, 0, 12.0 }, new[] { 1, 2, 3 }.Select(c => Cell(d, "dataGridView2", c, 0)), new Close());
+                Assert.Equal(new[] { 10, 0, 10.0 }, new[] { 1, 2, 3 }.Select(c => Cell(d, "dataGridView2", c, 1)), new Close());
+                DataGridView perName = d.Get<DataGridView>("dataGridView1");
+                Assert.Equal(new object[] { "T", "T" }, new[] { perName[17, 0].Value, perName[17, 1].Value });
+            }
+        }
+
+        [Fact]
+        public void TracesOfOneNameMergeBandByBand()
+        {
+            using (FormDriver d = FormDriver.OpenPage(800, 600))
+            {
+                // Both: 90 px to C, then 110 px with N 70 px past C. The first has an H band on
+                // each side of C.
+                Chromosome(d, 50, "1", "A", "40", "60H", "80H", "130C", "150H", "170H", "200N", "240");
+                Chromosome(d, 150, "1", "A", "40", "130C", "200N", "240");
+                Calibrate(d);
+                d.Press("button10");
+
+                // The merged profile keeps the lengths both traces share: 200 px in all.
+                int[,] merged = d.Get<int[,]>("edu_g");
+                int total = 0;
+                for (int band = 0; merged[0, band] != -5; band++)
+                    total += Math.Max(merged[0, band], 0);
+                Assert.Equal(200, total);
+            }
+        }
+
+        [Fact]
         public void IdiogramScrollBarsMoveThePicture()
         {
             using (FormDriver d = new FormDriver())

@@ -30,6 +30,32 @@ namespace Edu.Tests
 
                 Assert.Empty(d.Get<TabControl>("tabControl1").TabPages);
                 Assert.Equal(0, d.Get<int>("page"));
+
+                // A cancel after an opened image loads nothing again.
+                d.Open(FormDriver.MakePng(300, 200));
+                FormDriver.Answer("Cancel");
+                d.Press("button1");
+                Assert.Single(d.Get<TabControl>("tabControl1").TabPages);
+                Assert.Equal(1, d.Get<int>("page"));
+            }
+        }
+
+        [Fact]
+        public void AFileThatIsNoImageAddsNoPage()
+        {
+            using (FormDriver d = new FormDriver())
+            {
+                string path = FormDriver.NewPath("notes.txt");
+                System.IO.File.WriteAllText(path, "not an image");
+                // Once the file is chosen, the next dialog is the message saying so.
+                Timer message = null;
+                Timer open = FormDriver.Answer("Open", path);
+                open.Tick += (s, e) => { if (!open.Enabled) message = message ?? FormDriver.Answer("OK"); };
+                d.Press("button1");
+
+                Assert.False(message.Enabled);
+                Assert.Empty(d.Get<TabControl>("tabControl1").TabPages);
+                Assert.Equal(0, d.Get<int>("page"));
             }
         }
     }

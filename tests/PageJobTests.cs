@@ -136,6 +136,12 @@ namespace Edu.Tests
                 Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, head.Take(4));
                 using (Bitmap saved = new Bitmap(path))
                     Assert.True(FormDriver.Is(Color.Aqua, saved.GetPixel(100, 115)));
+
+                // A cancel after a save writes nothing to the file saved before.
+                File.Delete(path);
+                FormDriver.Answer("Cancel");
+                d.Press("button6");
+                Assert.False(File.Exists(path));
             }
         }
 
