@@ -832,7 +832,7 @@ namespace Edu
                 SigmaPBang = Math.Sqrt(A22 / i);
                 SigmaPBang = SigmaPBang / A_test2 * 100;
 
-                AI = SigmaBqpBang / SigmaPBang * 100;
+                AI = SigmaBqpBang * SigmaPBang / 100;
                 A2 = A1 / Xi;
 
                 float procent_p = 0;
@@ -1597,7 +1597,9 @@ namespace Edu
             if (textBox1.Text != "")
             {
                 int len2 = Convert.ToInt32(nesbate_calib * 5f / nesbat);
-                rasm_calib(len2, eb.Width, eb.Height);
+                // With nothing traced there is no idiogram to draw the bar on.
+                if (index > 0)
+                    rasm_calib(len2, eb.Width, eb.Height);
             }
             else
                 MessageBox.Show("please calibratre.");

@@ -78,6 +78,10 @@ namespace Edu.Tests
 
                 Assert.False(d.Get<Panel>("panel3").Visible);
                 Assert.Equal(10f, d.Get<float>("nesbate_calib"));
+
+                // Analyze with nothing traced yet shows an empty idiogram.
+                d.Press("button10");
+                Assert.Equal(new Size(500, 500), d.Get<PictureBox>("pictureBox3").Image.Size);
             }
         }
 
@@ -112,6 +116,7 @@ namespace Edu.Tests
                 Assert.Equal("A2", indices[12, 0].Value);
                 Assert.Equal(new[] { 65.1, 23.1 / 65.1 * 100, 42 / 65.1 * 100, 75 }, new[] { 0, 1, 2, 3 }.Select(c => Cell(d, "dataGridView3", c, 1)), new Close());
                 Assert.Equal("2A", indices[10, 1].Value);
+                Assert.Equal(Cell(d, "dataGridView3", 7, 1) * Cell(d, "dataGridView3", 8, 1) / 100, Cell(d, "dataGridView3", 9, 1), 4);
                 Assert.Equal(1 - (6.1 / 9 + 0.5 + 7 / 8.0 + 5 / 15.0) / 4, Cell(d, "dataGridView3", 11, 1), 4);
 
                 // Idiogram: 2 names wide and 2 letter rows of 150 + 275 px, at 1 px per px.
