@@ -50,7 +50,7 @@ namespace Edu.Tests
                 // Once the file is chosen, the next dialog is the message saying so.
                 Timer message = null;
                 Timer open = FormDriver.Answer("Open", path);
-                open.Tick += (s, e) => { if (!open.Enabled) message = message ?? FormDriver.Answer("OK"); };
+                open.Tick += (s, e) => { if (!open.Enabled) message = FormDriver.Answer("OK"); };
                 d.Press("button1");
 
                 Assert.False(message.Enabled);
