@@ -233,17 +233,17 @@ namespace Edu
                             int pu = 0;
                             for (int pi = n - 1; pi >= 0; pi--)
                             {
-                                ty[0, pu] = homo1[0, pi, ix1];//-_copy
-                                ty[1, pu] = homo1[1, pi, ix1];//-_copy
-                                ty[2, pu] = homo1[2, pi, ix1];//-_copy
+                                ty[0, pu] = homo1[0, pi, ix1];
+                                ty[1, pu] = homo1[1, pi, ix1];
+                                ty[2, pu] = homo1[2, pi, ix1];
                                 pu = pu + 1;
                             }
 
                             for (int pi = 0; pi < n; pi++)
                             {
-                                homo1[0, pi, ix1] = ty[0, pi]; //_copy
-                                homo1[1, pi, ix1] = ty[1, pi]; //_copy
-                                homo1[2, pi, ix1] = ty[2, pi]; //_copy 
+                                homo1[0, pi, ix1] = ty[0, pi];
+                                homo1[1, pi, ix1] = ty[1, pi];
+                                homo1[2, pi, ix1] = ty[2, pi];
                             }
 
                         }
@@ -253,17 +253,17 @@ namespace Edu
                             int pu = 0;
                             for (int pi = n - 1; pi >= 0; pi--)
                             {
-                                ty[0, pu] = homo1[0, pi, ix1]; //_copy
-                                ty[1, pu] = homo1[1, pi, ix1]; //_copy
-                                ty[2, pu] = homo1[2, pi, ix1]; //_copy
+                                ty[0, pu] = homo1[0, pi, ix1];
+                                ty[1, pu] = homo1[1, pi, ix1];
+                                ty[2, pu] = homo1[2, pi, ix1];
                                 pu = pu + 1;
                             }
 
                             for (int pi = 0; pi < n; pi++)
                             {
-                                homo1[0, pi, ix1] = ty[0, pi]; //_copy
-                                homo1[1, pi, ix1] = ty[1, pi]; //_copy
-                                homo1[2, pi, ix1] = ty[2, pi]; //_copy
+                                homo1[0, pi, ix1] = ty[0, pi];
+                                homo1[1, pi, ix1] = ty[1, pi];
+                                homo1[2, pi, ix1] = ty[2, pi];
                             }
 
                         }
@@ -307,17 +307,17 @@ namespace Edu
                                 int pu = 0;
                                 for (int pi = n - 1; pi >= 0; pi--)
                                 {
-                                    ty[0, pu] = homo1[0, pi, ix1]; //_copy
-                                    ty[1, pu] = homo1[1, pi, ix1]; //_copy
-                                    ty[2, pu] = homo1[2, pi, ix1]; //_copy
+                                    ty[0, pu] = homo1[0, pi, ix1];
+                                    ty[1, pu] = homo1[1, pi, ix1];
+                                    ty[2, pu] = homo1[2, pi, ix1];
                                     pu = pu + 1;
                                 }
 
                                 for (int pi = 0; pi < n; pi++)
                                 {
-                                    homo1[0, pi, ix1] = ty[0, pi]; //_copy
-                                    homo1[1, pi, ix1] = ty[1, pi]; //_copy
-                                    homo1[2, pi, ix1] = ty[2, pi]; //_copy
+                                    homo1[0, pi, ix1] = ty[0, pi];
+                                    homo1[1, pi, ix1] = ty[1, pi];
+                                    homo1[2, pi, ix1] = ty[2, pi];
                                 }
 
                             }
@@ -992,17 +992,17 @@ namespace Edu
                             int pu = 0;
                             for (int pi = n - 1; pi >= 0; pi--)
                             {
-                                ty[0, pu] = homo1[0, pi, ix1];//-_copy
-                                ty[1, pu] = homo1[1, pi, ix1];//-_copy
-                                ty[2, pu] = homo1[2, pi, ix1];//-_copy
+                                ty[0, pu] = homo1[0, pi, ix1];
+                                ty[1, pu] = homo1[1, pi, ix1];
+                                ty[2, pu] = homo1[2, pi, ix1];
                                 pu = pu + 1;
                             }
 
                             for (int pi = 0; pi < n; pi++)
                             {
-                                homo1[0, pi, ix1] = ty[0, pi]; //_copy
-                                homo1[1, pi, ix1] = ty[1, pi]; //_copy
-                                homo1[2, pi, ix1] = ty[2, pi]; //_copy 
+                                homo1[0, pi, ix1] = ty[0, pi];
+                                homo1[1, pi, ix1] = ty[1, pi];
+                                homo1[2, pi, ix1] = ty[2, pi];
                             }
 
                         }
@@ -1012,17 +1012,17 @@ namespace Edu
                             int pu = 0;
                             for (int pi = n - 1; pi >= 0; pi--)
                             {
-                                ty[0, pu] = homo1[0, pi, ix1]; //_copy
-                                ty[1, pu] = homo1[1, pi, ix1]; //_copy
-                                ty[2, pu] = homo1[2, pi, ix1]; //_copy
+                                ty[0, pu] = homo1[0, pi, ix1];
+                                ty[1, pu] = homo1[1, pi, ix1];
+                                ty[2, pu] = homo1[2, pi, ix1];
                                 pu = pu + 1;
                             }
 
                             for (int pi = 0; pi < n; pi++)
                             {
-                                homo1[0, pi, ix1] = ty[0, pi]; //_copy
-                                homo1[1, pi, ix1] = ty[1, pi]; //_copy
-                                homo1[2, pi, ix1] = ty[2, pi]; //_copy
+                                homo1[0, pi, ix1] = ty[0, pi];
+                                homo1[1, pi, ix1] = ty[1, pi];
+                                homo1[2, pi, ix1] = ty[2, pi];
                             }
 
                         }

@@ -150,7 +150,6 @@ namespace Edu
         private Bitmap[] b1 = new Bitmap[50];
         private Bitmap[] b = new Bitmap[50];
 
-        // Task 0 Define New Arrayes
         private int[,,] points1 = new int[3, 200, 100];
         private int[,,] points0 = new int[3, 200, 100];
         private int[,,] homo1 = new int[3, 200, 100];
