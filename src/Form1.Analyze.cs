@@ -273,7 +273,7 @@ namespace Edu
                             // With neither code present, the arms on either side of the code-1
                             // point are measured. The trace is reversed when the later arm is
                             // longer, which puts the longer arm first.
-                            int dl = 0, dSum1 = 0, dSum2 = 0;
+                            int dSum1 = 0, dSum2 = 0;
                             int pd = 0;
 
 
@@ -283,16 +283,14 @@ namespace Edu
                                 // Each segment length is rounded to an int before summing, so a
                                 // sum can differ from the exact polyline length by up to half a
                                 // pixel per segment.
-                                dl = Convert.ToInt32(linlen(homo1[0, pd, ix1], homo1[1, pd, ix1], homo1[0, pd + 1, ix1], homo1[1, pd + 1, ix1]));
-                                dSum1 = dSum1 + dl;
+                                dSum1 = dSum1 + Convert.ToInt32(linlen(homo1[0, pd, ix1], homo1[1, pd, ix1], homo1[0, pd + 1, ix1], homo1[1, pd + 1, ix1]));
 
 
                             }
 
                             for (; pd < (n - 1); pd++)
                             {
-                                dl = Convert.ToInt32(linlen(homo1[0, pd, ix1], homo1[1, pd, ix1], homo1[0, pd + 1, ix1], homo1[1, pd + 1, ix1]));
-                                dSum2 = dSum2 + dl;
+                                dSum2 = dSum2 + Convert.ToInt32(linlen(homo1[0, pd, ix1], homo1[1, pd, ix1], homo1[0, pd + 1, ix1], homo1[1, pd + 1, ix1]));
 
                             }
 
@@ -339,22 +337,20 @@ namespace Edu
                         // therefore always put the longer arm in dataGridView2 column 1 and kol
                         // row 1, and the shorter in column 2 and kol row 0, whichever branch ran
                         // above.
-                        int d2 = 0, dSum11 = 0, dSum22 = 0;
+                        int dSum11 = 0, dSum22 = 0;
                         int pe = 0;
 
 
                         for (; pe < (n - 1) && homo1[2, pe, ix1] != 1; pe++)
                         {
-                            d2 = Convert.ToInt32(linlen(homo1[0, pe, ix1], homo1[1, pe, ix1], homo1[0, pe + 1, ix1], homo1[1, pe + 1, ix1]));
-                            dSum11 = dSum11 + d2;
+                            dSum11 = dSum11 + Convert.ToInt32(linlen(homo1[0, pe, ix1], homo1[1, pe, ix1], homo1[0, pe + 1, ix1], homo1[1, pe + 1, ix1]));
 
 
                         }
 
                         for (; pe < (n - 1); pe++)
                         {
-                            d2 = Convert.ToInt32(linlen(homo1[0, pe, ix1], homo1[1, pe, ix1], homo1[0, pe + 1, ix1], homo1[1, pe + 1, ix1]));
-                            dSum22 = dSum22 + d2;
+                            dSum22 = dSum22 + Convert.ToInt32(linlen(homo1[0, pe, ix1], homo1[1, pe, ix1], homo1[0, pe + 1, ix1], homo1[1, pe + 1, ix1]));
 
                         }
 
@@ -801,10 +797,8 @@ namespace Edu
 
                 for (int el3 = 0; el3 <= i; el3++)
                 {
-                    double Hcl_TF12 = Convert.ToDouble(dataGridView1[5, el3].Value);
-                    double A22Temp = Convert.ToDouble(dataGridView1[15, el3].Value);
-                    TL_SL = TL_SL + Math.Pow(Hcl_TF12 - Xi, 2);
-                    A22 = A22 + Math.Pow(A22Temp - A_test2, 2);
+                    TL_SL = TL_SL + Math.Pow(Convert.ToDouble(dataGridView1[5, el3].Value) - Xi, 2);
+                    A22 = A22 + Math.Pow(Convert.ToDouble(dataGridView1[15, el3].Value) - A_test2, 2);
 
                 }
 
@@ -1029,22 +1023,20 @@ namespace Edu
 
                         else if (il2 == -1 && il4 == -1)
                         {
-                            int dl = 0, dSum1 = 0, dSum2 = 0;
+                            int dSum1 = 0, dSum2 = 0;
                             int pd = 0;
 
 
                             for (; pd < (n - 1) && homo1[2, pd, ix1] != 1; pd++)
                             {
-                                dl = Convert.ToInt32(linlen(homo1[0, pd, ix1], homo1[1, pd, ix1], homo1[0, pd + 1, ix1], homo1[1, pd + 1, ix1]));
-                                dSum1 = dSum1 + dl;
+                                dSum1 = dSum1 + Convert.ToInt32(linlen(homo1[0, pd, ix1], homo1[1, pd, ix1], homo1[0, pd + 1, ix1], homo1[1, pd + 1, ix1]));
 
 
                             }
 
                             for (; pd < (n - 1); pd++)
                             {
-                                dl = Convert.ToInt32(linlen(homo1[0, pd, ix1], homo1[1, pd, ix1], homo1[0, pd + 1, ix1], homo1[1, pd + 1, ix1]));
-                                dSum2 = dSum2 + dl;
+                                dSum2 = dSum2 + Convert.ToInt32(linlen(homo1[0, pd, ix1], homo1[1, pd, ix1], homo1[0, pd + 1, ix1], homo1[1, pd + 1, ix1]));
 
                             }
 
@@ -1242,8 +1234,7 @@ namespace Edu
                             // This is an incremental mean over jj1+1 traces, truncated to int. A
                             // profile length of 10 after two traces (jj1 = 2) and a new length of
                             // 13 give (20 + 13) / 3 = 11.
-                            int tt1 = ((tt[0, j11 + temph] * jj1) + t_a[0, j11 + temps, jj1]) / (jj1 + 1);
-                            temp[0, j11 + temph + temps] = tt1;
+                            temp[0, j11 + temph + temps] = ((tt[0, j11 + temph] * jj1) + t_a[0, j11 + temps, jj1]) / (jj1 + 1);
 
 
                             // When the next three codes agree in both lists, the bands line up and
@@ -1359,7 +1350,7 @@ namespace Edu
                     }
 
 
-                    int sum1 = 0, max1 = 0, n_b = 0;
+                    int sum1 = 0, n_b = 0;
                     int n3_b = 0, n4_b = 0;
 
                     n_b = 0;
@@ -1367,8 +1358,7 @@ namespace Edu
                     // from that entry to the end. n4_b is the entry count copied above.
                     while (n_b < jj12 && edu_g[1, n_b] != -1)
                     {
-                        max1 = edu_g[0, n_b];
-                        sum1 = sum1 + max1;
+                        sum1 = sum1 + edu_g[0, n_b];
                         n_b = n_b + 1;
                     }
 
@@ -1376,8 +1366,7 @@ namespace Edu
 
                     for (; n_b < n4_b; n_b++)
                     {
-                        max1 = edu_g[0, n_b];
-                        n3_b = n3_b + max1;
+                        n3_b = n3_b + edu_g[0, n_b];
                     }
 
                     // This only takes effect when no scale has been set yet; an nesbat set earlier
@@ -1415,9 +1404,7 @@ namespace Edu
                         }
                     }
 
-                    Color c_mast = Color.Yellow;
-
-                    int trackbar11 = Convert.ToInt32(trackBar1.Value);
+                    int bandWidth = trackBar1.Value;
 
 
                     int[,] t_mo = new int[3, 100];
@@ -1448,8 +1435,7 @@ namespace Edu
                         // bitmap's background.
                         if (edu_g[1, n_b] == 9)
                         {
-                            c_mast = eb.GetPixel(0, 0);
-                            mostatil(move1, move3, edu_g[0, n_b] / nesbat, trackbar11, c_mast);
+                            mostatil(move1, move3, edu_g[0, n_b] / nesbat, bandWidth, eb.GetPixel(0, 0));
 
                         }
                         else
@@ -1458,15 +1444,13 @@ namespace Edu
                             // it is drawn grey, while plain code 0 is drawn black.
                             if (edu_g[1, n_b] == 0 && edu_g[2, n_b] == 1)
                             {
-                                c_mast = Color.FromArgb(111, 111, 111);
-                                mostatil(move1, move3, edu_g[0, n_b] / nesbat, trackbar11, c_mast);
+                                mostatil(move1, move3, edu_g[0, n_b] / nesbat, bandWidth, Color.FromArgb(111, 111, 111));
                             }
                             else
                             {
                                 if (edu_g[1, n_b] == 0)
                                 {
-                                    c_mast = Color.Black;
-                                    mostatil(move1, move3, edu_g[0, n_b] / nesbat, trackbar11, c_mast);
+                                    mostatil(move1, move3, edu_g[0, n_b] / nesbat, bandWidth, Color.Black);
                                 }
                                 else
                                 {
@@ -1530,11 +1514,8 @@ namespace Edu
                         // three fifths of the trackBar1 width.
                         if (t_mo[0, o] == -4)
                         {
-                            int ruz = t_mo[1, o];
-                            int rav = t_mo[2, o];
-
-                            mostatil1(ruz + trackbar11 / 5, rav - 5, 10, trackbar11 / 5, Color.Red);
-                            mostatil1(ruz + 3 * trackbar11 / 5, rav - 5, 10, trackbar11 / 5, Color.Red);
+                            mostatil1(t_mo[1, o] + bandWidth / 5, t_mo[2, o] - 5, 10, bandWidth / 5, Color.Red);
+                            mostatil1(t_mo[1, o] + 3 * bandWidth / 5, t_mo[2, o] - 5, 10, bandWidth / 5, Color.Red);
                         }
 
                         // The label is drawn inside the marker loop, so it appears only for a

@@ -176,7 +176,7 @@ namespace Edu
                 {
                     // Pixels within 2 of any edge are black. Both w and h must exceed 2 because w
                     // - 2 and h - 2 are divisors.
-                    if (!((i % (w - 2) >= 2) && !(j % (h - 2) < 2)))
+                    if (i % (w - 2) < 2 || j % (h - 2) < 2)
                         eb.SetPixel(x + i, y + j, Color.Black);
                     else
                         eb.SetPixel(x + i, y + j, color1);

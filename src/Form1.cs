@@ -16,10 +16,10 @@ namespace Edu
             double z = (x2 - x1);
             // A vertical segment would divide by zero here. With 0.001 the slope becomes huge, the
             // x pass covers only column x1, and the y pass below puts every row at about x1.
-            if (!(z != 0))
+            if (z == 0)
                 z = 0.001;
             double m = (y2 - y1) / z, o = 0, n = 0;
-            if (!(x1 < x2))
+            if (x1 >= x2)
             {
                 for (int i = x2; i <= x1; i++)
                 {
@@ -41,9 +41,9 @@ namespace Edu
             }
             // A horizontal segment would divide by zero in the y pass. With 0.001 that pass runs
             // only for i = y1, which gives n = x1.
-            if (!(m != 0))
+            if (m == 0)
                 m = 0.001;
-            if (!(y1 < y2))
+            if (y1 >= y2)
             {
                 for (int i = y2; i <= y1; i++)
                 {
@@ -240,7 +240,7 @@ namespace Edu
                         for (int q = 0; q < btm.Height; q++)
                         {
                             Color rrr = btm.GetPixel(w, q);
-                            if (!(rrr.G >= 150))
+                            if (rrr.G < 150)
                                 b1[e].SetPixel(position_a_x + w, position_a_y + q, rrr);
                         }
                     }
@@ -254,7 +254,7 @@ namespace Edu
                         for (int q = 0; q < btm.Height; q++)
                         {
                             Color rrr = btm.GetPixel(w, q);
-                            if (!(rrr.G >= 150))
+                            if (rrr.G < 150)
                                 b1[e].SetPixel(position_a_x + Width + w, position_a_y + q, rrr);
                         }
                     }
@@ -544,7 +544,7 @@ namespace Edu
         /// </summary>
         public int test_location(int activ_tabb, int x, int y)
         {
-            if (!(b1[activ_tabb].Height <= y || b1[activ_tabb].Width <= x)) { return 1; } else { return 0; }
+            if (y < b1[activ_tabb].Height && x < b1[activ_tabb].Width) { return 1; } else { return 0; }
         }
         public void mouse_click(int x, int y)
         {
@@ -884,8 +884,8 @@ namespace Edu
             position_a_y = System.Convert.ToInt16(System.Convert.ToInt32(label6.Text) / zooom);
             // Clamped so a 160x160 area fits inside the bitmap. Example: a width of 800 limits x
             // to 640.
-            if (!(position_a_x <= b1[activetab].Width - 160)) position_a_x = b1[activetab].Width - 160;
-            if (!(position_a_y <= b1[activetab].Height - 160)) position_a_y = b1[activetab].Height - 160;
+            if (position_a_x > b1[activetab].Width - 160) position_a_x = b1[activetab].Width - 160;
+            if (position_a_y > b1[activetab].Height - 160) position_a_y = b1[activetab].Height - 160;
         }
     }
 

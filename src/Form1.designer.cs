@@ -1126,7 +1126,7 @@ namespace Edu
                     this.tabPage1.Padding = new System.Windows.Forms.Padding(0);
                     this.tabPage1.Size = new System.Drawing.Size(b[1].Width, b[1].Height);
                     this.tabPage1.TabIndex = 2;
-                    this.tabPage1.Text = filename.Split('\\')[filename.Split('\\').Length - 1].ToString();
+                    this.tabPage1.Text = filename.Split('\\')[filename.Split('\\').Length - 1];
                     this.tabPage1.UseVisualStyleBackColor = true;
                     this.pictureBox1.Image = global::Edu.Properties.Resources.Tulips;
                     this.pictureBox1.Location = new System.Drawing.Point(3, 0);
@@ -1158,7 +1158,7 @@ namespace Edu
                     this.tabPage2.Padding = new System.Windows.Forms.Padding(0);
                     this.tabPage2.Size = new System.Drawing.Size(b[2].Width, b[2].Height);
                     this.tabPage2.TabIndex = 2;
-                    this.tabPage2.Text = filename.Split('\\')[filename.Split('\\').Length - 1].ToString();
+                    this.tabPage2.Text = filename.Split('\\')[filename.Split('\\').Length - 1];
                     this.tabPage2.UseVisualStyleBackColor = true;
                     this.pictureBox2.Image = global::Edu.Properties.Resources.Tulips;
                     this.pictureBox2.Location = new System.Drawing.Point(3, 0);
@@ -1190,7 +1190,7 @@ namespace Edu
                     this.tabPage9.Padding = new System.Windows.Forms.Padding(0);
                     this.tabPage9.Size = new System.Drawing.Size(b[9].Width, b[9].Height);
                     this.tabPage9.TabIndex = 9;
-                    this.tabPage9.Text = filename.Split('\\')[filename.Split('\\').Length - 1].ToString();
+                    this.tabPage9.Text = filename.Split('\\')[filename.Split('\\').Length - 1];
                     this.tabPage9.UseVisualStyleBackColor = true;
                     this.pictureBox9.Image = global::Edu.Properties.Resources.Tulips;
                     this.pictureBox9.Location = new System.Drawing.Point(3, 0);
@@ -1222,7 +1222,7 @@ namespace Edu
                     this.tabPage4.Padding = new System.Windows.Forms.Padding(0);
                     this.tabPage4.Size = new System.Drawing.Size(b[4].Width, b[4].Height);
                     this.tabPage4.TabIndex = 4;
-                    this.tabPage4.Text = filename.Split('\\')[filename.Split('\\').Length - 1].ToString();
+                    this.tabPage4.Text = filename.Split('\\')[filename.Split('\\').Length - 1];
                     this.tabPage4.UseVisualStyleBackColor = true;
                     this.pictureBox4.Image = global::Edu.Properties.Resources.Tulips;
                     this.pictureBox4.Location = new System.Drawing.Point(3, 0);
@@ -1254,7 +1254,7 @@ namespace Edu
                     this.tabPage5.Padding = new System.Windows.Forms.Padding(0);
                     this.tabPage5.Size = new System.Drawing.Size(b[5].Width, b[5].Height);
                     this.tabPage5.TabIndex = 5;
-                    this.tabPage5.Text = filename.Split('\\')[filename.Split('\\').Length - 1].ToString();
+                    this.tabPage5.Text = filename.Split('\\')[filename.Split('\\').Length - 1];
                     this.tabPage5.UseVisualStyleBackColor = true;
                     this.pictureBox5.Image = global::Edu.Properties.Resources.Tulips;
                     this.pictureBox5.Location = new System.Drawing.Point(3, 0);
@@ -1286,7 +1286,7 @@ namespace Edu
                     this.tabPage6.Padding = new System.Windows.Forms.Padding(0);
                     this.tabPage6.Size = new System.Drawing.Size(b[6].Width, b[6].Height);
                     this.tabPage6.TabIndex = 6;
-                    this.tabPage6.Text = filename.Split('\\')[filename.Split('\\').Length - 1].ToString();
+                    this.tabPage6.Text = filename.Split('\\')[filename.Split('\\').Length - 1];
                     this.tabPage6.UseVisualStyleBackColor = true;
                     this.pictureBox6.Image = global::Edu.Properties.Resources.Tulips;
                     this.pictureBox6.Location = new System.Drawing.Point(3, 0);
@@ -1318,7 +1318,7 @@ namespace Edu
                     this.tabPage7.Padding = new System.Windows.Forms.Padding(0);
                     this.tabPage7.Size = new System.Drawing.Size(b[7].Width, b[7].Height);
                     this.tabPage7.TabIndex = 7;
-                    this.tabPage7.Text = filename.Split('\\')[filename.Split('\\').Length - 1].ToString();
+                    this.tabPage7.Text = filename.Split('\\')[filename.Split('\\').Length - 1];
                     this.tabPage7.UseVisualStyleBackColor = true;
                     this.pictureBox7.Image = global::Edu.Properties.Resources.Tulips;
                     this.pictureBox7.Location = new System.Drawing.Point(3, 0);
@@ -1350,7 +1350,7 @@ namespace Edu
                     this.tabPage8.Padding = new System.Windows.Forms.Padding(0);
                     this.tabPage8.Size = new System.Drawing.Size(b[8].Width, b[8].Height);
                     this.tabPage8.TabIndex = 8;
-                    this.tabPage8.Text = filename.Split('\\')[filename.Split('\\').Length - 1].ToString();
+                    this.tabPage8.Text = filename.Split('\\')[filename.Split('\\').Length - 1];
                     this.tabPage8.UseVisualStyleBackColor = true;
                     this.pictureBox8.Image = global::Edu.Properties.Resources.Tulips;
                     this.pictureBox8.Location = new System.Drawing.Point(3, 0);
@@ -1377,10 +1377,7 @@ namespace Edu
 
         public double linlen(int x1, int y1, int x2, int y2)
         {
-            double d = 0;
-            double id = ((x1 - x2) * (x1 - x2)) + ((y1 - y2) * (y1 - y2));
-            d = Math.Sqrt(id);
-            return d;
+            return Math.Sqrt(((x1 - x2) * (x1 - x2)) + ((y1 - y2) * (y1 - y2)));
         }
 
         public void line(int x1, int y1, int x2, int y2, int n_page)
