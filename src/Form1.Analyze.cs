@@ -53,16 +53,16 @@ namespace Edu
                     }
                 }
 
-                int k1 = 0;
+                int widestGroup = 0;
 
                 for (int i1 = 0; i1 <= i; i1++)
                 {
                     int number = 0;
                     for (int i2 = 0; i2 <= i; i2++)
                     {
-                        // k1 becomes the largest number of distinct names sharing a last
-                        // character, and it sets the idiogram width. Names 1A, 2A and 3B give k1 =
-                        // 2.
+                        // widestGroup becomes the largest number of distinct names sharing a last
+                        // character, and it sets the idiogram width. Names 1A, 2A and 3B give
+                        // widestGroup = 2.
                         if (array_num[i1][array_num[i1].Length - 1] == array_num[i2][array_num[i2].Length - 1])
                         {
                             number++;
@@ -70,28 +70,28 @@ namespace Edu
                         }
                     }
 
-                    if (k1 < number)
-                        k1 = number;
+                    if (widestGroup < number)
+                        widestGroup = number;
                 }
 
-                string k4 = "";
+                string groupLetters = "";
 
-                // k4 collects each distinct last character once, in first-seen order; its length
-                // is the number of idiogram rows. Names 1A, 2A and 3B give "AB".
+                // groupLetters collects each distinct last character once, in first-seen order;
+                // its length is the number of idiogram rows. Names 1A, 2A and 3B give "AB".
                 for (int i1 = 0; i1 <= i; i1++)
                 {
                     int number2 = 0;
-                    for (int i2 = 0; i2 < k4.Length; i2++)
+                    for (int i2 = 0; i2 < groupLetters.Length; i2++)
                     {
-                        if (array_num[i1][array_num[i1].Length - 1] != k4[i2])
+                        if (array_num[i1][array_num[i1].Length - 1] != groupLetters[i2])
                         {
                             number2++;
 
                         }
                     }
 
-                    if (number2 == k4.Length)
-                        k4 = k4 + array_num[i1][array_num[i1].Length - 1];
+                    if (number2 == groupLetters.Length)
+                        groupLetters = groupLetters + array_num[i1][array_num[i1].Length - 1];
                 }
 
                 // Bubble sort on the last character alone, using a one-character String.Compare.
@@ -535,12 +535,12 @@ namespace Edu
 
                 // Row height is the longest long arm at drawing scale plus 275 pixels; 600 pixels
                 // at nesbat 3 gives 475.
-                int x_val = max_point1 / nesbat + 200 + 75;
+                int rowHeight = max_point1 / nesbat + 200 + 75;
 
                 // 150 pixels per chromosome in the widest letter group, one row per letter, plus a
                 // 30-pixel margin.
                 eb?.Dispose();
-                eb = new Bitmap(k1 * 150 + 1, k4.Length * x_val + 30);
+                eb = new Bitmap(widestGroup * 150 + 1, groupLetters.Length * rowHeight + 30);
 
 
                 pictureBox3.Image = eb;
@@ -584,93 +584,92 @@ namespace Edu
                     amar_kol[ii1].name = null;
                 }
 
-                double TL_TL_MEAN = 0;
+                double sumMeanTotals = 0;
 
 
-                // Per-name statistics over that name's trace rows in d1. ffff is the trace count
-                // and is at least 1.
+                // Per-name statistics over that name's trace rows in d1. traceCount is at least 1.
                 for (int el3 = 0; el3 <= i; el3++)
                 {
-                    int ffff = array_kol[el3, 1] - array_kol[el3, 0];
+                    int traceCount = array_kol[el3, 1] - array_kol[el3, 0];
 
-                    double S_P_CL = 0;
-                    double S_P_TF = 0;
-                    double SCL2 = 0;
-                    double STF2 = 0;
-                    double P_TF_CL = 0;
-                    double STFCL_SCF = 0;
-                    double A_1 = 0;
-                    double A_2 = 0;
-                    double TF_TF_MEAN = 0;
+                    double meanShort = 0;
+                    double meanTotal = 0;
+                    double sumShort = 0;
+                    double sumTotal = 0;
+                    double meanShortTotal = 0;
+                    double sumShortLong = 0;
+                    double meanLong = 0;
+                    double meanLongShort = 0;
+                    double meanShortLong = 0;
 
                     for (int is4 = array_kol[el3, 0]; is4 < array_kol[el3, 1]; is4++)
                     {
-                        A_1 = d1[is4, 1] + A_1;
-                        A_2 = (d1[is4, 1] / d1[is4, 2]) + A_2;
-                        SCL2 = d1[is4, 2] + SCL2;
-                        STFCL_SCF = (d1[is4, 2] / d1[is4, 1]) + STFCL_SCF;
-                        STF2 = d1[is4, 3] + STF2;
-                        P_TF_CL = (d1[is4, 2] / d1[is4, 3]) + P_TF_CL;
+                        meanLong = d1[is4, 1] + meanLong;
+                        meanLongShort = (d1[is4, 1] / d1[is4, 2]) + meanLongShort;
+                        sumShort = d1[is4, 2] + sumShort;
+                        sumShortLong = (d1[is4, 2] / d1[is4, 1]) + sumShortLong;
+                        sumTotal = d1[is4, 3] + sumTotal;
+                        meanShortTotal = (d1[is4, 2] / d1[is4, 3]) + meanShortTotal;
                     }
 
-                    S_P_CL = (SCL2 / ffff);
-                    A_1 = A_1 / (ffff);
-                    S_P_TF = (STF2 / ffff);
-                    A_2 = (A_2) / (ffff);
-                    P_TF_CL = (P_TF_CL) / (ffff);
-                    TF_TF_MEAN = (STFCL_SCF) / (ffff);
+                    meanShort = (sumShort / traceCount);
+                    meanLong = meanLong / (traceCount);
+                    meanTotal = (sumTotal / traceCount);
+                    meanLongShort = (meanLongShort) / (traceCount);
+                    meanShortTotal = (meanShortTotal) / (traceCount);
+                    meanShortLong = (sumShortLong) / (traceCount);
                     // Sum over names of the mean total length; the relative lengths below are
                     // based on it.
-                    TL_TL_MEAN = TL_TL_MEAN + S_P_TF;
+                    sumMeanTotals = sumMeanTotals + meanTotal;
 
-                    if (ffff > 1)
+                    if (traceCount > 1)
                     {
-                        double a2 = 0;
-                        double a1 = 0;
-                        double P_CL_TF2 = 0;
-                        double P_TF_CL2 = 0;
-                        double S_P_TF2 = 0;
-                        double TF_TF_MEAN2 = 0;
+                        double seShort = 0;
+                        double seLong = 0;
+                        double seShortTotal = 0;
+                        double seShortLong = 0;
+                        double seTotal = 0;
+                        double seLongShort = 0;
 
                         for (int is4 = array_kol[el3, 0]; is4 < array_kol[el3, 1]; is4++)
                         {
-                            a1 = a1 + Math.Pow(d1[is4, 1] - A_1, 2);
-                            a2 = a2 + Math.Pow(d1[is4, 2] - S_P_CL, 2);
-                            S_P_TF2 = S_P_TF2 + Math.Pow(d1[is4, 3] - S_P_TF, 2);
-                            TF_TF_MEAN2 = TF_TF_MEAN2 + Math.Pow((d1[is4, 1] / d1[is4, 2]) - A_2, 2);
-                            P_TF_CL2 = P_TF_CL2 + Math.Pow((d1[is4, 2] / d1[is4, 1]) - TF_TF_MEAN, 2);
-                            P_CL_TF2 = P_CL_TF2 + Math.Pow((d1[is4, 2] / d1[is4, 3]) - P_TF_CL, 2);
+                            seLong = seLong + Math.Pow(d1[is4, 1] - meanLong, 2);
+                            seShort = seShort + Math.Pow(d1[is4, 2] - meanShort, 2);
+                            seTotal = seTotal + Math.Pow(d1[is4, 3] - meanTotal, 2);
+                            seLongShort = seLongShort + Math.Pow((d1[is4, 1] / d1[is4, 2]) - meanLongShort, 2);
+                            seShortLong = seShortLong + Math.Pow((d1[is4, 2] / d1[is4, 1]) - meanShortLong, 2);
+                            seShortTotal = seShortTotal + Math.Pow((d1[is4, 2] / d1[is4, 3]) - meanShortTotal, 2);
                         }
 
 
                         // Standard error is the sample standard deviation divided by sqrt(n).
                         // Totals 10 and 12 give mean 11, deviation sqrt(2 / 1) = 1.41, and error
                         // 1.41 / 1.41 = 1.
-                        a2 = Math.Sqrt(a2 / (ffff - 1)) / Math.Sqrt(ffff);
-                        a1 = Math.Sqrt(a1 / (ffff - 1)) / Math.Sqrt(ffff);
-                        S_P_TF2 = Math.Sqrt(S_P_TF2 / (ffff - 1)) / Math.Sqrt(ffff);
-                        P_CL_TF2 = Math.Sqrt(P_CL_TF2 / (ffff - 1)) / Math.Sqrt(ffff);
-                        TF_TF_MEAN2 = Math.Sqrt(TF_TF_MEAN2 / (ffff - 1)) / Math.Sqrt(ffff);
-                        P_TF_CL2 = Math.Sqrt(P_TF_CL2 / (ffff - 1)) / Math.Sqrt(ffff);
+                        seShort = Math.Sqrt(seShort / (traceCount - 1)) / Math.Sqrt(traceCount);
+                        seLong = Math.Sqrt(seLong / (traceCount - 1)) / Math.Sqrt(traceCount);
+                        seTotal = Math.Sqrt(seTotal / (traceCount - 1)) / Math.Sqrt(traceCount);
+                        seShortTotal = Math.Sqrt(seShortTotal / (traceCount - 1)) / Math.Sqrt(traceCount);
+                        seLongShort = Math.Sqrt(seLongShort / (traceCount - 1)) / Math.Sqrt(traceCount);
+                        seShortLong = Math.Sqrt(seShortLong / (traceCount - 1)) / Math.Sqrt(traceCount);
 
                         // Columns 8 and 10 get the standard errors of long/short and short/long
                         // per trace. Columns 7 and 9 keep the ratios of averaged arms written
                         // above.
-                        dataGridView1[2, el3].Value = a1;
-                        dataGridView1[4, el3].Value = a2;
-                        dataGridView1[6, el3].Value = S_P_TF2;
-                        dataGridView1[8, el3].Value = TF_TF_MEAN2;
-                        dataGridView1[10, el3].Value = P_TF_CL2;
-                        dataGridView1[16, el3].Value = P_CL_TF2;
+                        dataGridView1[2, el3].Value = seLong;
+                        dataGridView1[4, el3].Value = seShort;
+                        dataGridView1[6, el3].Value = seTotal;
+                        dataGridView1[8, el3].Value = seLongShort;
+                        dataGridView1[10, el3].Value = seShortLong;
+                        dataGridView1[16, el3].Value = seShortTotal;
 
-                        dataGridView1[3, el3].Value = (S_P_CL);
-                        dataGridView1[1, el3].Value = (A_1);
-                        dataGridView1[5, el3].Value = (S_P_TF);
+                        dataGridView1[3, el3].Value = (meanShort);
+                        dataGridView1[1, el3].Value = (meanLong);
+                        dataGridView1[5, el3].Value = (meanTotal);
 
                         // Placeholders; columns 11 and 13 are filled by the next loop.
                         dataGridView1[11, el3].Value = 0d;
                         dataGridView1[13, el3].Value = 0d;
-                        dataGridView1[15, el3].Value = (P_TF_CL);
+                        dataGridView1[15, el3].Value = (meanShortTotal);
                     }
                     else
                     {
@@ -685,68 +684,68 @@ namespace Edu
                         dataGridView1[14, el3].Value = ("N_A");
                         dataGridView1[16, el3].Value = ("N_A");
 
-                        dataGridView1[3, el3].Value = (S_P_CL);
-                        dataGridView1[1, el3].Value = (A_1);
-                        dataGridView1[15, el3].Value = (P_TF_CL);
+                        dataGridView1[3, el3].Value = (meanShort);
+                        dataGridView1[1, el3].Value = (meanLong);
+                        dataGridView1[15, el3].Value = (meanShortTotal);
                     }
                 }
 
                 for (int el3 = 0; el3 <= i; el3++)
                 {
-                    int ffff = array_kol[el3, 1] - array_kol[el3, 0];
+                    int traceCount = array_kol[el3, 1] - array_kol[el3, 0];
 
-                    double S_P_TF = 0;
-                    double A_2 = 0;
+                    double meanRelTotal = 0;
+                    double meanRelShort = 0;
 
                     for (int is4 = array_kol[el3, 0]; is4 < array_kol[el3, 1]; is4++)
                     {
                         // Relative length as a percent of the summed mean totals: a trace total of
                         // 5 against 50 gives 10.
-                        S_P_TF = (d1[is4, 3] / TL_TL_MEAN * 100) + S_P_TF;
-                        A_2 = (d1[is4, 2] / TL_TL_MEAN * 100) + A_2;
+                        meanRelTotal = (d1[is4, 3] / sumMeanTotals * 100) + meanRelTotal;
+                        meanRelShort = (d1[is4, 2] / sumMeanTotals * 100) + meanRelShort;
                     }
 
-                    S_P_TF = (S_P_TF) / (ffff);
-                    A_2 = (A_2) / (ffff);
+                    meanRelTotal = (meanRelTotal) / (traceCount);
+                    meanRelShort = (meanRelShort) / (traceCount);
 
-                    double S_P_TF22 = 0;
-                    double A_222 = 0;
+                    double seRelTotal = 0;
+                    double seRelShort = 0;
 
                     for (int is4 = array_kol[el3, 0]; is4 < array_kol[el3, 1]; is4++)
                     {
-                        S_P_TF22 = S_P_TF22 + Math.Pow(d1[is4, 3] / TL_TL_MEAN * 100 - S_P_TF, 2);
-                        A_222 = A_222 + Math.Pow(d1[is4, 2] / TL_TL_MEAN * 100 - A_2, 2);
+                        seRelTotal = seRelTotal + Math.Pow(d1[is4, 3] / sumMeanTotals * 100 - meanRelTotal, 2);
+                        seRelShort = seRelShort + Math.Pow(d1[is4, 2] / sumMeanTotals * 100 - meanRelShort, 2);
                     }
 
-                    S_P_TF22 = Math.Sqrt(S_P_TF22 / (ffff - 1)) / Math.Sqrt(ffff);
-                    A_222 = Math.Sqrt(A_222 / (ffff - 1)) / Math.Sqrt(ffff);
+                    seRelTotal = Math.Sqrt(seRelTotal / (traceCount - 1)) / Math.Sqrt(traceCount);
+                    seRelShort = Math.Sqrt(seRelShort / (traceCount - 1)) / Math.Sqrt(traceCount);
 
-                    dataGridView1[11, el3].Value = S_P_TF;
-                    dataGridView1[13, el3].Value = A_2;
+                    dataGridView1[11, el3].Value = meanRelTotal;
+                    dataGridView1[13, el3].Value = meanRelShort;
                     // A single trace keeps the N_A written above.
-                    if (ffff > 1)
+                    if (traceCount > 1)
                     {
-                        dataGridView1[12, el3].Value = S_P_TF22;
-                        dataGridView1[14, el3].Value = A_222;
+                        dataGridView1[12, el3].Value = seRelTotal;
+                        dataGridView1[14, el3].Value = seRelShort;
                     }
                 }
 
                 for (int el3 = 0; el3 <= i; el3++)
                 {
-                    double SCL2oP = Convert.ToDouble(dataGridView1[7, el3].Value);
+                    double longShortRatio = Convert.ToDouble(dataGridView1[7, el3].Value);
 
                     // Classes by column 7, the long/short ratio: exactly 1 is M, up to 1.7 m, up
                     // to 3 sm, up to 7 st, above 7 t. A zero mean short arm overrides the class
                     // with T.
-                    if (SCL2oP == 1)
+                    if (longShortRatio == 1)
                         dataGridView1[17, el3].Value = "M";
-                    else if (SCL2oP > 1 && SCL2oP <= 1.7)
+                    else if (longShortRatio > 1 && longShortRatio <= 1.7)
                         dataGridView1[17, el3].Value = "m";
-                    else if (SCL2oP > 1.7 && SCL2oP <= 3)
+                    else if (longShortRatio > 1.7 && longShortRatio <= 3)
                         dataGridView1[17, el3].Value = "sm";
-                    else if (SCL2oP > 3 && SCL2oP <= 7)
+                    else if (longShortRatio > 3 && longShortRatio <= 7)
                         dataGridView1[17, el3].Value = "st";
-                    else if (SCL2oP > 7)
+                    else if (longShortRatio > 7)
                         dataGridView1[17, el3].Value = "t";
 
                     if (Convert.ToDouble(dataGridView1[3, el3].Value) == 0)
@@ -754,80 +753,79 @@ namespace Edu
 
                 }
 
-                // Both start from row 0, then widen to the shortest (SL1) and longest (hcl_TF)
-                // mean total.
-                double SL1 = Convert.ToDouble(dataGridView1[5, 0].Value);
-                double hcl_TF = Convert.ToDouble(dataGridView1[5, 0].Value);
+                // Both start from row 0, then widen to the shortest and longest mean total.
+                double shortestTotal = Convert.ToDouble(dataGridView1[5, 0].Value);
+                double longestTotal = Convert.ToDouble(dataGridView1[5, 0].Value);
 
-                double S_H_CL_TF = 0;
-                double S_H_CL = 0;
-                double S_H_TF = 0;
-                double A_test = 0;
-                double PB_test = 0;
-                double NPB_test = 0;
+                double HCL = 0;
+                double sumShortArms = 0;
+                double sumLongArms = 0;
+                double sumCI = 0;
+                double A = 0;
+                double sumShortLongRatios = 0;
 
 
 
                 for (int el3 = 0; el3 <= i; el3++)
                 {
-                    double Hcl_TF1 = Convert.ToDouble(dataGridView1[5, el3].Value);
-                    double S2P1 = Convert.ToDouble(dataGridView1[3, el3].Value);
-                    double S1P1 = Convert.ToDouble(dataGridView1[1, el3].Value);
-                    S_H_CL_TF = S_H_CL_TF + Hcl_TF1;
-                    S_H_CL = S_H_CL + S2P1;
-                    S_H_TF = S_H_TF + S1P1;
-                    if (Hcl_TF1 > hcl_TF)
-                        hcl_TF = Hcl_TF1;
-                    if (Hcl_TF1 < SL1)
-                        SL1 = Hcl_TF1;
+                    double total = Convert.ToDouble(dataGridView1[5, el3].Value);
+                    double shortArm = Convert.ToDouble(dataGridView1[3, el3].Value);
+                    double longArm = Convert.ToDouble(dataGridView1[1, el3].Value);
+                    HCL = HCL + total;
+                    sumShortArms = sumShortArms + shortArm;
+                    sumLongArms = sumLongArms + longArm;
+                    if (total > longestTotal)
+                        longestTotal = total;
+                    if (total < shortestTotal)
+                        shortestTotal = total;
 
-                    A_test = A_test + Convert.ToDouble(dataGridView1[15, el3].Value);
+                    sumCI = sumCI + Convert.ToDouble(dataGridView1[15, el3].Value);
                     // (L - S) / (L + S) per name: L = 6 and S = 2 give 0.5. It is averaged below
                     // into A, and that times 100 gives XcA.
-                    PB_test = PB_test + (S1P1 - S2P1) / (S1P1 + S2P1);
-                    NPB_test = NPB_test + (S2P1 / S1P1);
+                    A = A + (longArm - shortArm) / (longArm + shortArm);
+                    sumShortLongRatios = sumShortLongRatios + (shortArm / longArm);
 
                 }
 
-                double Xi = S_H_CL_TF / (i + 1);
-                double A_test2 = A_test / (i + 1);
+                double Xi = HCL / (i + 1);
+                double Xci = sumCI / (i + 1);
 
-                double TL_SL = 0;
-                double A22 = 0;
+                double sumSqTotal = 0;
+                double sumSqCI = 0;
 
                 for (int el3 = 0; el3 <= i; el3++)
                 {
-                    TL_SL = TL_SL + Math.Pow(Convert.ToDouble(dataGridView1[5, el3].Value) - Xi, 2);
-                    A22 = A22 + Math.Pow(Convert.ToDouble(dataGridView1[15, el3].Value) - A_test2, 2);
+                    sumSqTotal = sumSqTotal + Math.Pow(Convert.ToDouble(dataGridView1[5, el3].Value) - Xi, 2);
+                    sumSqCI = sumSqCI + Math.Pow(Convert.ToDouble(dataGridView1[15, el3].Value) - Xci, 2);
 
                 }
 
-                double TF = S_H_CL / S_H_CL_TF * 100;
-                double AskP = S_H_TF / S_H_CL_TF * 100;
+                double TF = sumShortArms / HCL * 100;
+                double AskP = sumLongArms / HCL * 100;
                 // Shortest total over longest total, as a percent.
-                double index_CL = SL1 / hcl_TF * 100;
-                PB_test = PB_test / (i + 1);
-                double XCA = PB_test * 100;
+                double SPercent = shortestTotal / longestTotal * 100;
+                A = A / (i + 1);
+                double XCA = A * 100;
                 // One minus the mean short/long ratio.
-                double index_CL_CA = 1 - (NPB_test / (i + 1));
+                double A1 = 1 - (sumShortLongRatios / (i + 1));
 
-                double SigmaPBang;
-                double SigmaBqpBang;
+                double CVci;
+                double CVcl;
 
                 double AI;
-                double A1;
+                double sdTotal;
                 double A2;
 
                 // Sample standard deviation with i, the number of names minus one, as divisor.
                 // With a single name the divisor is 0 and the result is NaN.
-                A1 = Math.Sqrt(TL_SL / i);
-                SigmaBqpBang = A1 / Xi * 100;
+                sdTotal = Math.Sqrt(sumSqTotal / i);
+                CVcl = sdTotal / Xi * 100;
 
-                SigmaPBang = Math.Sqrt(A22 / i);
-                SigmaPBang = SigmaPBang / A_test2 * 100;
+                CVci = Math.Sqrt(sumSqCI / i);
+                CVci = CVci / Xci * 100;
 
-                AI = SigmaBqpBang * SigmaPBang / 100;
-                A2 = A1 / Xi;
+                AI = CVcl * CVci / 100;
+                A2 = sdTotal / Xi;
 
                 float procent_p = 0;
 
@@ -858,7 +856,7 @@ namespace Edu
 
                 // The letter comes from longest total over shortest: below 2 is A, 2 to 4 is B,
                 // above 4 is C. 8 / 3 = 2.67 gives B, so for example "2B".
-                float maxxmin = Convert.ToSingle(hcl_TF / SL1);
+                float maxxmin = Convert.ToSingle(longestTotal / shortestTotal);
 
                 if (maxxmin < 2)
                     stebins = stebins + "A";
@@ -869,30 +867,30 @@ namespace Edu
 
                 // Row 0 holds the index names and row 1 their values.
                 dataGridView3[0,0].Value = "HCL";
-                dataGridView3[0, 1].Value = S_H_CL_TF.ToString();
+                dataGridView3[0, 1].Value = HCL.ToString();
 
                 dataGridView3[1, 0].Value = "TF";
                 dataGridView3[1, 1].Value = TF.ToString();
                 dataGridView3[2, 0].Value = "AsK%";
                 dataGridView3[2, 1].Value = AskP.ToString();
                 dataGridView3[3, 0].Value = "S%";
-                dataGridView3[3, 1].Value = index_CL.ToString();
+                dataGridView3[3, 1].Value = SPercent.ToString();
                 dataGridView3[4, 0].Value = "Xci";
-                dataGridView3[4, 1].Value = A_test2.ToString();
+                dataGridView3[4, 1].Value = Xci.ToString();
                 dataGridView3[5, 0].Value = "A";
-                dataGridView3[5, 1].Value = PB_test.ToString();
+                dataGridView3[5, 1].Value = A.ToString();
                 dataGridView3[6, 0].Value = "XcA";
                 dataGridView3[6, 1].Value = XCA.ToString();
                 dataGridView3[7, 0].Value = "CVcl";
-                dataGridView3[7, 1].Value = SigmaBqpBang.ToString();
+                dataGridView3[7, 1].Value = CVcl.ToString();
                 dataGridView3[8, 0].Value = "CVci";
-                dataGridView3[8, 1].Value = SigmaPBang.ToString();
+                dataGridView3[8, 1].Value = CVci.ToString();
                 dataGridView3[9, 0].Value = "AI";
                 dataGridView3[9, 1].Value = AI.ToString();
                 dataGridView3[10, 0].Value = "Stebbins";
                 dataGridView3[10, 1].Value = stebins;
                 dataGridView3[11, 0].Value = "A1";
-                dataGridView3[11, 1].Value = index_CL_CA.ToString();
+                dataGridView3[11, 1].Value = A1.ToString();
                 dataGridView3[12, 0].Value = "A2";
                 dataGridView3[12, 1].Value = A2.ToString();
 
@@ -902,7 +900,7 @@ namespace Edu
                 int move1 = -60;
                 int move2 = 180;
                 int move3 = 30;
-                int move4 = x_val;
+                int move4 = rowHeight;
 
 
                 // Second pass: rebuilds each name's traces and orientation as above, this time for
@@ -1555,11 +1553,11 @@ namespace Edu
                     }
 
                     // When the next name's last character differs, drawing moves to a new row
-                    // x_val pixels lower, and x restarts at 20 after the next step of 80.
+                    // rowHeight pixels lower, and x restarts at 20 after the next step of 80.
                     if (iio < i && string.Compare(array_num[iio], array_num[iio].Length - 1, array_num[iio + 1], array_num[iio + 1].Length - 1, 1) != 0)
                     {
-                        move2 = move2 + x_val;
-                        move4 = move4 + x_val;
+                        move2 = move2 + rowHeight;
+                        move4 = move4 + rowHeight;
                         move1 = -60;
                     }
 
