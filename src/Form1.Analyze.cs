@@ -1105,14 +1105,14 @@ namespace Edu
                         while (e_a[0, j, ix1] != -5)
                         {
                             int x1 = j;
-                            int temp_2 = 0;
+                            int runLength = 0;
                             while ((e_a[1, x1, ix1] == e_a[1, j, ix1]) && (e_a[1, x1, ix1] != -5))
                             {
-                                temp_2 = temp_2 + e_a[0, x1, ix1];
+                                runLength = runLength + e_a[0, x1, ix1];
                                 x1 = x1 + 1;
                             }
 
-                            t_a[0, u, ix1] = temp_2;
+                            t_a[0, u, ix1] = runLength;
                             t_a[1, u, ix1] = e_a[1, j, ix1];
                             j = x1;
                             u = u + 1;
@@ -1122,23 +1122,23 @@ namespace Edu
 
                     for (int jj1 = 0; jj1 < Num_p; jj1++)
                     {
-                        int temp_1 = 0;
-                        int temp_3 = 1;
+                        int runBalance = 0;
+                        int side = 1;
                         int j11 = 0;
 
-                        // temp_1 is the number of code-0 runs before the first code -1 entry minus
-                        // the number after it. Codes 0, -1, 0, 0 give 1 - 2 = -1, and the list is
-                        // then reversed so the side with more code-0 runs comes first.
+                        // runBalance is the number of code-0 runs before the first code -1 entry
+                        // minus the number after it. Codes 0, -1, 0, 0 give 1 - 2 = -1, and the
+                        // list is then reversed so the side with more code-0 runs comes first.
                         while (t_a[1, j11, jj1] != -5)
                         {
                             if (t_a[1, j11, jj1] == -1)
-                                temp_3 = -1;
+                                side = -1;
                             if (t_a[1, j11, jj1] == 0)
-                                temp_1 = temp_1 + temp_3;
+                                runBalance = runBalance + side;
                             j11++;
                         }
 
-                        if (temp_1 < 0)
+                        if (runBalance < 0)
                         {
                             int tv = 0;
                             for (int d12 = 0; d12 < 550; d12++)
@@ -1254,14 +1254,14 @@ namespace Edu
                                     j11 = j11 + 1;
                                 }
 
-                                // Example: profile lengths 6, 2 and 4 (x_c4 = 12) against a trace
-                                // length of 8 give e12 = 10. The three become 5, 2 and 3 after
-                                // Convert.ToInt16 rounds 1.67 and 3.33.
-                                double x_c4 = ((tt[0, j11 + temph]) + (tt[0, j11 + temph + 1]) + (tt[0, j11 + temph + 2]));
+                                // Example: profile lengths 6, 2 and 4 (profileSum = 12) against a
+                                // trace length of 8 give meanLength = 10. The three become 5, 2 and 3
+                                // after Convert.ToInt16 rounds 1.67 and 3.33.
+                                double profileSum = ((tt[0, j11 + temph]) + (tt[0, j11 + temph + 1]) + (tt[0, j11 + temph + 2]));
 
-                                int e11 = t_a[0, j11 + temps, jj1];
+                                int traceLength = t_a[0, j11 + temps, jj1];
 
-                                double e12 = (x_c4 + e11) / 2;
+                                double meanLength = (profileSum + traceLength) / 2;
 
                                 temp[1, j11 + temph + temps] = tt[1, j11 + temph];
                                 temp[1, j11 + temph + temps + 1] = tt[1, j11 + temph + 1];
@@ -1270,9 +1270,9 @@ namespace Edu
                                 temp[2, j11 + temph + temps + 1] = tt[1, j11 + temph + 1] + 1;
                                 temp[1, j11 + temph + temps + 2] = tt[1, j11 + temph + 2];
 
-                                temp[0, j11 + temph + temps] = Convert.ToInt16((tt[0, j11 + temph] * e12 / x_c4));
-                                temp[0, j11 + temph + temps + 1] = Convert.ToInt16((tt[0, j11 + temph + 1] * e12 / x_c4));
-                                temp[0, j11 + temph + temps + 2] = Convert.ToInt16((tt[0, j11 + temph + 2] * e12 / x_c4));
+                                temp[0, j11 + temph + temps] = Convert.ToInt16((tt[0, j11 + temph] * meanLength / profileSum));
+                                temp[0, j11 + temph + temps + 1] = Convert.ToInt16((tt[0, j11 + temph + 1] * meanLength / profileSum));
+                                temp[0, j11 + temph + temps + 2] = Convert.ToInt16((tt[0, j11 + temph + 2] * meanLength / profileSum));
 
                                 // tt has supplied two extra entries, so later tt reads shift by
                                 // two.
@@ -1293,20 +1293,20 @@ namespace Edu
                                 }
 
                                 // Mirror case: the trace's three lengths are kept and scaled by
-                                // e14 / e11, so they sum to the mean of their own sum and the
-                                // profile's single length.
-                                double e11 = ((t_a[0, j11 + temps, jj1]) + (t_a[0, j11 + temps + 1, jj1]) + (t_a[0, j11 + temps + 2, jj1]));
-                                double e12 = tt[0, j11 + temph];
-                                double e14 = (e11 + e12) / 2;
+                                // meanLength / traceSum, so they sum to the mean of their own sum and
+                                // the profile's single length.
+                                double traceSum = ((t_a[0, j11 + temps, jj1]) + (t_a[0, j11 + temps + 1, jj1]) + (t_a[0, j11 + temps + 2, jj1]));
+                                double profileLength = tt[0, j11 + temph];
+                                double meanLength = (traceSum + profileLength) / 2;
 
                                 temp[1, j11 + temph + temps] = t_a[1, j11 + temps, jj1];
                                 temp[1, j11 + temph + temps + 1] = t_a[1, j11 + temps + 1, jj1];
                                 temp[2, j11 + temph + temps + 1] = t_a[1, j11 + temps + 1, jj1] + 1;
                                 temp[1, j11 + temph + temps + 2] = t_a[1, j11 + temps + 2, jj1];
 
-                                temp[0, j11 + temph + temps] = Convert.ToInt16((t_a[0, j11 + temps, jj1] * e14 / e11));
-                                temp[0, j11 + temph + temps + 1] = Convert.ToInt16((t_a[0, j11 + temps + 1, jj1] * e14 / e11));
-                                temp[0, j11 + temph + temps + 2] = Convert.ToInt16((t_a[0, j11 + temps + 2, jj1] * e14 / e11));
+                                temp[0, j11 + temph + temps] = Convert.ToInt16((t_a[0, j11 + temps, jj1] * meanLength / traceSum));
+                                temp[0, j11 + temph + temps + 1] = Convert.ToInt16((t_a[0, j11 + temps + 1, jj1] * meanLength / traceSum));
+                                temp[0, j11 + temph + temps + 2] = Convert.ToInt16((t_a[0, j11 + temps + 2, jj1] * meanLength / traceSum));
 
                                 // t_a has supplied two extra entries, so later trace reads shift
                                 // by two.

@@ -30,7 +30,7 @@ namespace Edu
                     if (color1.G < 150)
                         b1[activetab].SetPixel(position_a_x + i, position_a_y + j, color1);
                 }
-            int boundF = A.Width;
+            int firstWidth = A.Width;
             A.Dispose();
             A = new Bitmap("alphabet/" + comboBox1.Text + ".png");
             for (int i = 0; i < A.Width; i++)
@@ -38,7 +38,7 @@ namespace Edu
                 {
                     Color color1 = A.GetPixel(i, j);
                     if (color1.G < 150)
-                        b1[activetab].SetPixel(position_a_x +boundF+ i, position_a_y + j, color1);
+                        b1[activetab].SetPixel(position_a_x +firstWidth+ i, position_a_y + j, color1);
                 }
             A.Dispose();
             pic_refresh();

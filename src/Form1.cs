@@ -230,7 +230,7 @@ namespace Edu
 
                     position_a_x = points1[0, 197, z];
                     position_a_y = points1[1, 197, z];
-                    int Width;
+                    int firstWidth;
 
                     // Glyph pixels with green at 150 or more count as background and are not
                     // copied. The second glyph is drawn just right of the first.
@@ -239,12 +239,12 @@ namespace Edu
                     {
                         for (int q = 0; q < btm.Height; q++)
                         {
-                            Color rrr = btm.GetPixel(w, q);
-                            if (rrr.G < 150)
-                                b1[e].SetPixel(position_a_x + w, position_a_y + q, rrr);
+                            Color color1 = btm.GetPixel(w, q);
+                            if (color1.G < 150)
+                                b1[e].SetPixel(position_a_x + w, position_a_y + q, color1);
                         }
                     }
-                    Width = btm.Width;
+                    firstWidth = btm.Width;
                     btm.Dispose();
                     // The stored value minus 65 indexes _alpha, so a value below 65 throws
                     // IndexOutOfRangeException.
@@ -253,9 +253,9 @@ namespace Edu
                     {
                         for (int q = 0; q < btm.Height; q++)
                         {
-                            Color rrr = btm.GetPixel(w, q);
-                            if (rrr.G < 150)
-                                b1[e].SetPixel(position_a_x + Width + w, position_a_y + q, rrr);
+                            Color color1 = btm.GetPixel(w, q);
+                            if (color1.G < 150)
+                                b1[e].SetPixel(position_a_x + firstWidth + w, position_a_y + q, color1);
                         }
                     }
                     btm.Dispose();
